@@ -1,0 +1,10 @@
+namespace Fentaza.Common.Entities.SpecialCase
+{
+    public interface IUnknowEntity : ISpecialCase
+    {
+        IUnknowEntity Instance
+        {
+            get;
+        }
+    }
+}
