@@ -1,0 +1,6 @@
+namespace Fentaza.Common.Entities.SpecialCase
+{
+    public interface ISpecialCase
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Fentaza.Common.AccountManagement
+{
+	public class UserAccount
+	{
+	}
+}
