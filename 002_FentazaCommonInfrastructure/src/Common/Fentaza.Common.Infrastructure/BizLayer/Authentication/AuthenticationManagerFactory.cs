@@ -30,12 +30,12 @@ namespace Fentaza.Common.Infrastructure.BizLayer.Authentication
                 if (type.IndexOf(',') == -1) 
 					throw new ConfigurationErrorsException("You must specify the AuthenticationManagerType by the format 'FullClassName, FullAssemblyName'.");
 
-                string[] ntypeArr = type.Split(',');
-				if (ntypeArr.Length != 2)
+                string[] typeParts = type.Split(',');
+				if (typeParts.Length != 2)
 					throw new ConfigurationErrorsException("You must specify the AuthenticationManagerType by the format 'FullClassName, FullAssemblyName'.");
 
-				string className = ntypeArr[0].Trim();
-				string assemblyName = ntypeArr[1].Trim();
+				string className = typeParts[0].Trim();
+				string assemblyName = typeParts[1].Trim();
 
 				Assembly assembly = Assembly.Load(assemblyName);
 				if (assembly == null)
