@@ -25,7 +25,7 @@ namespace Fentaza.Common.Tests
         }
     }
 
-    public class JobTests
+    public class LibraryTests
     {
         [Fact]
         public void EntityChangeHandlerReceivesTheId()
@@ -51,7 +51,7 @@ namespace Fentaza.Common.Tests
             Assert.Throws<ConfigurationErrorsException>(() => AuthenticationManagerFactory.GetAuthenticationManager());
             SetManagerType("Fentaza.Common.Tests.TestAuthenticationManager");
             Assert.Throws<ConfigurationErrorsException>(() => AuthenticationManagerFactory.GetAuthenticationManager());
-            SetManagerType("Fentaza.Common.Tests.JobTests, Fentaza.Common.Tests");
+            SetManagerType("Fentaza.Common.Tests.LibraryTests, Fentaza.Common.Tests");
             Assert.Throws<ConfigurationErrorsException>(() => AuthenticationManagerFactory.GetAuthenticationManager());
 
             SetManagerType("Fentaza.Common.Tests.TestAuthenticationManager, Fentaza.Common.Tests");
